@@ -53,7 +53,7 @@ namespace GALREVAN.Authentication.Apis.Controllers
                 // are limited to what this signed-in user may see in that application.
                 var navigations = await _navigationService.GetNavigationOfAnUserAsync(appIdToUse, user);
                 return navigations;
-            });
+            }, parentAppId);
         }
     }
 }
