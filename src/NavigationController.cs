@@ -51,8 +51,7 @@ namespace GALREVAN.Authentication.Apis.Controllers
                 Guid appIdToUse = appId ?? user.ApplicationId;
                 // The user is passed along with the chosen application id, so the returned entries
                 // are limited to what this signed-in user may see in that application.
-                var navigations = await _navigationService.GetNavigationOfAnUserAsync(appIdToUse, user);
-                return navigations;
+                return await _navigationService.GetNavigationOfAnUserAsync(appIdToUse, user);
             }, parentAppId);
         }
     }
